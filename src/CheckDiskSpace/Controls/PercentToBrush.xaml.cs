@@ -40,7 +40,7 @@ namespace SingleNodeUserControl
         }
         int difference = (intValue-100)*255/600; 
         return new System.Windows.Media.SolidColorBrush(
-          System.Windows.Media.Color.FromArgb((byte) 255, (byte) (255 - difference), (byte) difference, (byte) 110));
+          System.Windows.Media.Color.FromArgb(255, (byte) (255 - difference), (byte) difference, 110));
       }
       catch (System.Windows.ResourceReferenceKeyNotFoundException)
       {
